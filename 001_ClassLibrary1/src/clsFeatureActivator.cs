@@ -1,14 +1,9 @@
 using System.Security.Permissions;
 using Microsoft.SharePoint;
-using Microsoft.SharePoint.Security;
-using Microsoft.SharePoint.Administration;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
-using Microsoft.SharePoint.WebPartPages;
-using Microsoft.SharePoint.Portal;
-using Microsoft.SharePoint.WebControls;
 using System.Security.AccessControl;
 using Microsoft.SharePoint.Navigation;
 
