@@ -1,6 +1,7 @@
 // Stand-in for SharePoint's server object model (assembly Microsoft.SharePoint): SharePoint is the
 // host that loads these parts and can't run here. Only what the parts call, kept in memory: one web
 // per URL for the whole process, as the content database would keep it.
+using System;
 using System.Collections;
 using System.Collections.Generic;
 using Microsoft.SharePoint.Navigation;
@@ -19,7 +20,7 @@ namespace Microsoft.SharePoint
     {
     }
 
-    public class SPSite
+    public class SPSite : IDisposable
     {
         private static readonly Dictionary<string, SPWeb> webs = new Dictionary<string, SPWeb>();
         private readonly string url;
@@ -41,9 +42,14 @@ namespace Microsoft.SharePoint
                 return web;
             }
         }
+
+        // The webs stay in memory for the whole process, so there is nothing to release.
+        public void Dispose()
+        {
+        }
     }
 
-    public class SPWeb
+    public class SPWeb : IDisposable
     {
         internal SPWeb(string url)
         {
@@ -57,6 +63,10 @@ namespace Microsoft.SharePoint
 
         // Changes are kept in memory as they are made, so there is nothing left to save.
         public void Update()
+        {
+        }
+
+        public void Dispose()
         {
         }
     }

@@ -23,8 +23,9 @@ namespace ClassLibrary1
 
         public override void FeatureActivated(Microsoft.SharePoint.SPFeatureReceiverProperties properties)
         {
-                SPSite site = new SPSite("http://localhost/sites/LearnSharePoint");
-                SPWeb web = site.OpenWeb();
+            using (SPSite site = new SPSite("http://localhost/sites/LearnSharePoint"))
+            using (SPWeb web = site.OpenWeb())
+            {
                 SPNavigationNodeCollection quickLaunch = web.Navigation.QuickLaunch;
                 SPNavigationNode node = new SPNavigationNode("Quest", @"SitePages/PageA.aspx");
                 // AddAsFirst puts the link above every existing Quick Launch entry; activating
@@ -32,30 +33,32 @@ namespace ClassLibrary1
                 quickLaunch.AddAsFirst(node);   // Add link
 
                 web.Update();
-         
+            }
         }
 
         public override void FeatureDeactivating(Microsoft.SharePoint.SPFeatureReceiverProperties properties)
         {
             
-            SPSite site = new SPSite("http://localhost/sites/LearnSharePoint");
-            SPWeb web = site.OpenWeb();
-            SPNavigationNodeCollection quickLaunch = web.Navigation.QuickLaunch;
-
-            // Matching is by exact, case-sensitive title, so renaming the link stops removal; only
-            // the first top-level match is deleted.
-            foreach (SPNavigationNode navNode in quickLaunch)
+            using (SPSite site = new SPSite("http://localhost/sites/LearnSharePoint"))
+            using (SPWeb web = site.OpenWeb())
             {
-                if (navNode.Title == "Quest")
-                {
+                SPNavigationNodeCollection quickLaunch = web.Navigation.QuickLaunch;
 
-                    quickLaunch.Delete(navNode);     // Delete Link
-                    web.Update();
-                    // Returning right after Delete avoids continuing to enumerate a collection
-                    // that was just changed.
-                    return;
-                }
-            }  
+                // Matching is by exact, case-sensitive title, so renaming the link stops removal; only
+                // the first top-level match is deleted.
+                foreach (SPNavigationNode navNode in quickLaunch)
+                {
+                    if (navNode.Title == "Quest")
+                    {
+
+                        quickLaunch.Delete(navNode);     // Delete Link
+                        web.Update();
+                        // Returning right after Delete avoids continuing to enumerate a collection
+                        // that was just changed.
+                        return;
+                    }
+                }  
+            }
              
            
         }

@@ -42,8 +42,9 @@ namespace ClassLibraryWebpartCustomization
             base.CreateChildControls();
 
             Label lblResult = new Label();
-            // The text is copied when the child controls are built.
-            lblResult.Text = _strLblData;
+            // The text is copied when the child controls are built, encoded so that it shows
+            // literally instead of being rendered as markup.
+            lblResult.Text = HttpUtility.HtmlEncode(_strLblData);
             this.Controls.Add(lblResult);
         }
     }

@@ -42,9 +42,15 @@ public class SimpleLabelWebPartEditor: EditorPart
     {
         EnsureChildControls();
         SimpleLabelWebpart slw = (SimpleLabelWebpart)WebPartToEdit;
-        // Convert.ToInt16 throws on non-numeric or empty text and on values outside the Int16
-        // range, so no change is applied then.
-        slw.FontSizeValue = Convert.ToInt16(txtFontsize.Text);
+        // Non-numeric or empty text, or a value outside the Int16 range, applies no change and
+        // asks again for the font size.
+        short fontSize;
+        if (!Int16.TryParse(txtFontsize.Text, out fontSize))
+        {
+            lblFontSizeDescription.Text = "Enter Font Size as a whole number";
+            return false;
+        }
+        slw.FontSizeValue = fontSize;
         slw.LabelData = txtLabelValue.Text;
         // Returning true reports the edit as accepted.
         return true;

@@ -47,8 +47,12 @@ public class SimpleLabelWebpart: WebPart
         SetPersonalizationDirty();
         base.CreateChildControls();
         Label lbl = new Label();
-        // The int becomes a pixel font size; it stays 0 until an editor sets it.
-        lbl.Font.Size = _intFontSize;
+        // The int becomes a font size in points; it stays 0 until an editor sets it, and until
+        // then the label keeps the page's font size.
+        if (_intFontSize > 0)
+        {
+            lbl.Font.Size = _intFontSize;
+        }
         // Encoded so the stored text shows literally instead of being rendered as markup.
         lbl.Text = HttpUtility.HtmlEncode(_strLblData);
         Controls.Add(lbl);    
