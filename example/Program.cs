@@ -1,6 +1,7 @@
-// The start: does SharePoint's part, on the stand-in in stubs/, for the Quest link feature (001) and
-// the site control (003). Each argument is a step, activate or deactivate, run as SharePoint runs the
-// feature's receiver; then the control is rendered in a request for the site.
+// The start: does SharePoint's part, on the stand-in in stubs/, for the Quest link feature
+// (ClassLibrary1) and the site control (NameSpaceCustomControl). Each argument is a step, activate or
+// deactivate, run as SharePoint runs the feature's receiver; then the control is rendered in a
+// request for the site.
 using System;
 using System.IO;
 using System.Web.UI;
