@@ -74,6 +74,7 @@ namespace Tests
         public void SimpleLabelWebPartHoldsOneFixedLabel()
         {
             SimpleLabelWebPart part = new SimpleLabelWebPart();
+            // FindControl builds the child controls first, as a page does before it renders.
             part.FindControl("none");
             Label label = Assert.IsType<Label>(Assert.Single(part.Controls.Cast<Control>()));
             Assert.Equal(" Hey this is the label", label.Text);
